@@ -162,7 +162,7 @@ public static class FolderHelper
         html.AppendLine("</table>");
         return html.ToString();
     }
-    private static string ScriptString(string value)
+    public static string ScriptString(string value)
     {
         return value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"")
             .Replace("\r", "\\r").Replace("\n", "\\n").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
@@ -172,7 +172,7 @@ public static class FolderHelper
     {
         try
         {
-            TraversalWindowsAPI ff = new TraversalWindowsAPI();
+            TraversalQuene ff = new TraversalQuene();
             ff.Recursion = true;
             ff.delegateProgress = delegateProgress;
             ff.Execute(srcFolder);
@@ -267,7 +267,7 @@ public static class FolderHelper
             html.AppendLine("<h2>目录（" + WebUtility.HtmlEncode(srcFolder) + "）的概要信息</h2>");
             html.AppendLine("目录数：" + ff.FolderCount.ToString() + " （各级）<br>");
             html.AppendLine("文件数：" + ff.FileCount.ToString() + "<br>");
-            html.AppendLine("字节数：" + FolderFetcher.FileSize(ff.Length));
+            html.AppendLine("字节数：" + FileHelper.FileSize(ff.Length));
 
             html.AppendLine("<h3>1、文件类型统计</h3>");
             html.AppendLine(Hash2Table(hashFiles, new List<string>() { "后缀Extention", "文件数Files", "字节数Bytes" }, "length"));
@@ -324,7 +324,7 @@ public static class FolderHelper
                 html.AppendLine("<td>\\" + WebUtility.HtmlEncode(folder.Name) + "</td>");
                 html.AppendLine("<td align=right>" + folders.ToString() + "</td>");
                 html.AppendLine("<td align=right>" + files.ToString() + "</td>");
-                html.AppendLine("<td align=right>" + FolderFetcher.FileSize(length) + "</td>");
+                html.AppendLine("<td align=right>" + FileHelper.FileSize(length) + "</td>");
                 html.AppendLine("</tr>");
                 k++;
             }
@@ -611,7 +611,7 @@ public static class FolderHelper
             if (!Directory.Exists(firstFolder)) return "firstFolder ERROR:" + firstFolder;
             firstFolder = new DirectoryInfo(firstFolder).FullName;
 
-            TraversalWindowsAPI ff = new TraversalWindowsAPI();
+            TraversalQuene ff = new TraversalQuene();
             ff.Recursion = true;
             ff.delegateProgress = delegateProgress;
             ff.Execute(firstFolder);
@@ -619,7 +619,7 @@ public static class FolderHelper
             if (!Directory.Exists(secondFolder)) return "secondFolder ERROR:" + secondFolder;
             secondFolder = new DirectoryInfo(secondFolder).FullName;
 
-            TraversalWindowsAPI ss = new TraversalWindowsAPI();
+            TraversalQuene ss = new TraversalQuene();
             ss.Recursion = true;
             ss.delegateProgress = delegateProgress;
             ss.Execute(secondFolder);

@@ -12,6 +12,8 @@ using System.Security.Permissions;
 using Microsoft.Win32;
 using Drawing = System.Drawing;
 public delegate void delegateFunc(string value);
+public delegate string delegateFolderProcessor(DirectoryInfo folder, string rootFrom, string rootTo);
+public delegate string delegateFileProcessor(FileInfo file, string rootFrom, string rootTo);
 
 namespace FolderMagic
 {

@@ -119,7 +119,7 @@ namespace FolderMagic
                 //开启等待条显示
                 this.ProgressStart();
                 //获得所有文件
-                TraversalWindowsAPI api = new TraversalWindowsAPI();
+                TraversalQuene api = new TraversalQuene();
                 api.Recursion = true;
                 api.delegateProgress = this.ProgressFunc;
                 api.Execute(txtTransferFolder.Text);
@@ -587,7 +587,7 @@ namespace FolderMagic
                         target = FolderHelper.Digging(dir).FullName;
                     }
                     //获取文件
-                    TraversalWindowsAPI api = new TraversalWindowsAPI();
+                    TraversalQuene api = new TraversalQuene();
                     api.Recursion = true;
                     api.Execute(target);
                     ProgressFunc(dir.FullName);

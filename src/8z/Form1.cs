@@ -199,7 +199,7 @@ namespace FolderMagic
                 copy_file_length = 0;
                 copy_history.Clear();
                 copy_history.Append(HtmlHelper.HTMLHead());
-                TraversalWindowsAPI functor = new TraversalWindowsAPI()
+                TraversalQuene functor = new TraversalQuene()
                 {
                     Recursion = true,
 

@@ -94,3 +94,5 @@ public class InfoLite {
 	}
 	#endregion
 }
+
+public enum LiteType { Undefined, Directory, File }

@@ -298,7 +298,7 @@ namespace FolderMagic
                 {
                     if (!d.Name.StartsWith("@"))
                     {
-                        TraversalWindowsAPI t = new TraversalWindowsAPI();
+                        TraversalQuene t = new TraversalQuene();
                         t.Recursion = true;
                         t.Execute(d.FullName);
                         string arhieveFolder = Path.Combine(root.FullName, txtArchivePre.Text + t.LastWriteTime.ToString("yyyy-MM-dd"));
