@@ -528,7 +528,7 @@ public static class FolderHelper
             for (DirectoryInfo d = root; IsaSingle(d); d = new DirectoryInfo(root.FullName))
             {
                 string path = Path.Combine(root.Parent.FullName, FolderHelper.RandFolder());
-                Directory.Move(d.FullName, path);
+                Directory.Move(d.GetDirectories()[0].FullName, path);
 
                 root.Delete(true);
                 Directory.Move(path, root.FullName);

@@ -147,7 +147,7 @@ namespace FolderMagic
                     if (FileHelper.IsaBinaryFile(file.Extension)) continue;
                     if (!FileHelper.IsTextFile(file.FullName)) continue;
                     if (extensions.Count > 0 && !extensions.Exists(ext => file.Extension.ToLower() == ext)) continue;
-                    if (FileHelper.GetFileEncodingName(file).ToLower() == encoding) continue;
+                    if (FileHelper.GetFileEncodingName(file).ToLower() == encoding.ToLower()) continue;
                     //可能产生的错误
                     Encoding from = FileHelper.GetFileEncoding(file);
                     //读取
@@ -368,7 +368,7 @@ namespace FolderMagic
                 //编码
                 string encoding = "UTF-8";
                 if (rdUnzipGB2312.Checked) encoding = "GB2312";
-                if (rdUnzipANSI.Checked) encoding = "ANSI";
+                if (rdUnzipANSI.Checked) encoding = Encoding.Default.WebName;
                 //7z核心模式
                 if (rdSetting7z.Checked)
                 {

@@ -104,7 +104,7 @@ namespace FolderMagic
         private int copy_folfer_count { get; set; }
         private int copy_file_count { get; set; }
         private long copy_file_length { get; set; }
-        private StringBuilder copy_history { get; set; }
+        private StringBuilder copy_history { get; set; } = new StringBuilder();
 
         private string FolderProcess(DirectoryInfo folder, string rootFrom, string rootTo)
         {
@@ -455,6 +455,7 @@ namespace FolderMagic
                 FolderHelper.delegateProgress = new delegateFunc(ProgressFunc);
                 string merge_result;
                 FolderHelper.Merge(txtMergeFromFolder.Text, txtMergeToFolder.Text, chMergeDelete.Checked, out merge_result);
+                wbMerge.DocumentText = HtmlHelper.HTMLHead() + merge_result + HtmlHelper.HTMLEnd();
                 if (chMergeDelete.Checked)
                 {
                     if (Directory.Exists(txtMergeFromFolder.Text))
@@ -596,14 +597,14 @@ namespace FolderMagic
                     UTF8Encoding encoding = new UTF8Encoding(true);
                     MyConfiguration object_my_configuration = JsonHelper.Deserialize<MyConfiguration>(File.ReadAllText(Application.StartupPath + "\\8z.config", encoding));
 
-                    if (object_my_configuration.Kernal == "DotNetZip") { rdSettingDotnetzip.Checked = true; }
-                    else if (object_my_configuration.Kernal == "7z") { rdSetting7z.Checked = true; }
-
                     if (object_my_configuration.Ziper.Length > 0)
                     {
                         txtSettingZiperFolder.Text = object_my_configuration.Ziper;
                         ZipHelper.App7z = txtSettingZiperFolder.Text;
                     }
+
+                    if (object_my_configuration.Kernal == "DotNetZip") { rdSettingDotnetzip.Checked = true; }
+                    else if (object_my_configuration.Kernal == "7z") { rdSetting7z.Checked = true; }
 
                     if (object_my_configuration.Password.Length > 0) { txtSettingPassword.Text = CryptHelper.AES256Decrypt(object_my_configuration.Password, "PLACEHOLDER_KEY_32_CHARACTERS_00", "utf-8"); }
 

@@ -36,10 +36,12 @@ public class InfoLite {
 	public InfoLite(DirectoryInfo folder) {
 		IsaDirectory = folder;
 		Type = LiteType.Directory;
+		FullName = folder.FullName; LastWriteTime = folder.LastWriteTime;
 	}
 	public InfoLite(FileInfo file) {
 		Type = LiteType.File;
 		IsaFile = file;
+		FullName = file.FullName; Length = file.Length; LastWriteTime = file.LastWriteTime;
 	}
 	#endregion
 	#region Constructor sub-property

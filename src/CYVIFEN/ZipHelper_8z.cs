@@ -56,14 +56,14 @@ public static class ZipHelper {
 				if (!Directory.Exists(tmpFolder)) Directory.CreateDirectory(tmpFolder);
 
 				DecompressFile(fi.FullName, tmpFolder, password, encode);
-				if (optimize) FolderHelper.Optimize(new DirectoryInfo(targetFolder));
+				if (optimize) FolderHelper.Optimize(new DirectoryInfo(tmpFolder));
 				if (delete) fi.Delete();
 				if (delegateProgress != null) delegateProgress(fi.FullName);
 			}
 			if (recursion) {
 				foreach (DirectoryInfo di1 in di.GetDirectories()) {
 					if (di1.Name.StartsWith("@")) continue;
-					Decompress(di1.FullName, di1.FullName, password, encode, optimize, recursion);
+					Decompress(di1.FullName, di1.FullName, password, encode, optimize, recursion, delete);
 				}
 			}
 		} catch (Exception ex) { throw new Exception("ZipHelper.Decompress ERROR:" + ex.Message); }
@@ -102,7 +102,7 @@ public static class ZipHelper {
 			StringBuilder strArgs = new StringBuilder();
 			strArgs.Append("a "); // a certain argument, a for add, x for extract
 			strArgs.Append("\"" + zipPath + "\" ");
-			strArgs.Append("\"" + onez.FullName + "\\*.*\" ");
+			strArgs.Append("\"" + Path.Combine(onez.FullName, "*") + "\" ");
 			if (password.Length > 0) strArgs.Append("\"-p" + password + "\" ");
 			strArgs.Append("-r"); // handle sub-folder
 

@@ -99,10 +99,10 @@ namespace FolderMagic
                 ProgressStart();
 
                 string subfolder_fromat = "extention";
-                if (rdCategoryByExtention.Checked) subfolder_fromat = "extention";
                 if (rdCategoryByYear.Checked) subfolder_fromat = "yyyy";
                 if (rdCategoryByYearMonth.Checked) subfolder_fromat = "yyyy-MM";
                 if (rdCategoryByYearMonthDay.Checked) subfolder_fromat = "yyyy-MM-dd";
+                if (rdCategoryByExtention.Checked) subfolder_fromat = "extention";
                 StringBuilder history = new StringBuilder();
                 history.AppendLine(HtmlHelper.HTMLHead());
 
