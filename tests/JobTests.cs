@@ -105,14 +105,12 @@ public class JobTests
             using (Window w = new Window("Setting"))
             {
                 w.Text("txtSettingPassword", "pa55").Text("txtZipFolder", t.Path).Check("chZipPassword").Check("chZipDelete");
-                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("tabZip");
-                w.Press("btnZip");
+                w.Select("Zip").Press("btnZip");
                 using (ZipFile z = ZipFile.Read(t["2021-10-01.zip"]))
                 {
                     Assert.Throws<BadPasswordException>(() => z["x.txt"].Extract(new MemoryStream()));
                 }
-                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("tabUnzip");
-                w.Text("txtUnzipFolder", t.Path).Check("chUnzipPassword").Press("btnUnzip");
+                w.Select("Unzip").Text("txtUnzipFolder", t.Path).Check("chUnzipPassword").Press("btnUnzip");
             }
             Assert.Equal("secret text", File.ReadAllText(t["2021-10-01/x.txt"]));
         }
@@ -189,8 +187,7 @@ public class JobTests
             using (Window w = new Window("Setting"))
             {
                 w.SevenZipCore().Text("txtSettingPassword", "PW7");
-                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("tabUnzip");
-                w.Text("txtUnzipFolder", t.Path).Check("chUnzipPassword").Check("chUnzipChild", false).Press("btnUnzip");
+                w.Select("Unzip").Text("txtUnzipFolder", t.Path).Check("chUnzipPassword").Check("chUnzipChild", false).Press("btnUnzip");
             }
             Assert.Equal("a", File.ReadAllText(t["pack/a.txt"]));
         }

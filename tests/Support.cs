@@ -41,8 +41,14 @@ public sealed class Window : IDisposable
     public Window(string tab)
     {
         Form.Show();
+        Select(tab);
+    }
+
+    public Window Select(string tab)
+    {
         Get<TabControl>("tabControl1").SelectedTab = Get<TabPage>("tab" + tab);
         Application.DoEvents();
+        return this;
     }
 
     public T Get<T>(string name)
