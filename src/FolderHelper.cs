@@ -185,6 +185,7 @@ public static class FolderHelper
                 if (name.IsFile)
                 {
                     FileInfo file = name.IsaFile;
+                    lock (hashFiles)
                     if (!hashFiles.ContainsKey(file.Extension.ToLower()))
                     {
                         hashFiles.TryAdd(file.Extension.ToLower(), new SummaryInfo(file.Extension.ToLower(), 1, file.Length));
@@ -201,6 +202,7 @@ public static class FolderHelper
                     }
 
                     string datename = file.LastWriteTime.ToString("yyyy-MM-dd");
+                    lock (hashDate)
                     if (!hashDate.ContainsKey(datename))
                     {
                         hashDate.TryAdd(datename, new SummaryInfo(datename, 1, file.Length));
@@ -238,6 +240,7 @@ public static class FolderHelper
                             FileInfo file = name1.IsaFile;
                             if (file.DirectoryName == folder.FullName)
                             {
+                                lock (hashFolder)
                                 if (!hashFolder.ContainsKey(foldername))
                                 {
                                     hashFolder.TryAdd(foldername, new SummaryInfo(foldername, 1, file.Length));
@@ -578,7 +581,7 @@ public static class FolderHelper
                     }
 
                     //记录历史记录，用于反操作
-                    history.AppendLine(history_count.ToString("D8") + " "
+                    history.AppendLine((++history_count).ToString("D8") + " "
                         + WebUtility.HtmlEncode(file.FullName) + WebUtility.HtmlEncode(pathfull) + "<br>");
 
                     file.CopyTo(pathfull);

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FolderMagic;
 using Ionic.Zip;
@@ -65,11 +66,15 @@ public class JobTests
             t.File("a/1.txt", "hello", Day1);
             t.File("a/b/2.txt", "hi", Day1);
             t.File("3.log", "12345678", Day2);
+            for (int i = 1; i <= 2000; i++) t.File("f/" + i + ".dat", "ab", new DateTime(2021, 5, 6));
             FolderHelper.delegateProgress = null;
             string html = FolderHelper.Summary(t.Path).Replace("\r\n", "\n");
-            Assert.Contains("目录数：2 ", html);
-            Assert.Contains("文件数：3<br>", html);
-            Assert.Contains("字节数：15 B", html);
+            Assert.Contains("目录数：3 ", html);
+            Assert.Contains("文件数：2003<br>", html);
+            Assert.Contains("字节数：3.92 KB", html);
+            // Tables 1-3 (extension, folder, date) count each of the 2000 files once.
+            foreach (string row in new[] { ".dat", Path.DirectorySeparatorChar + "f", "2021-05-06" })
+                Assert.Matches("<nobr>" + Regex.Escape(row) + "</nobr></td>\n<td align=right><nobr>.*</nobr></td><td align=right>2000</td>\n<td align=right><nobr>.*</nobr></td><td align=right>4000</td>", html);
             Assert.Contains(">.txt</nobr>", html);
             Assert.Contains(">2021-10-02</nobr>", html);
             Assert.Contains(Path.DirectorySeparatorChar + "3.log</nobr>", html);
