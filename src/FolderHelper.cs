@@ -43,7 +43,7 @@ public static class FolderHelper
             List<string> result = new List<string>();
             foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
-                result.Add(drive.Name);
+                if (drive.DriveType == DriveType.Removable) result.Add(drive.Name);
             }
             return result;
         }
@@ -134,6 +134,7 @@ public static class FolderHelper
             {
                 foreach (DirectoryInfo item in folder.GetDirectories())
                     DeleteSpaceFolder(item, recursion);
+                if (IsaSpace(folder)) folder.Delete();
             }
         }
         catch (Exception ex)
@@ -673,6 +674,7 @@ public static class FolderHelper
             html.AppendLine("</tr>");
             for (int i = 0; i < listKey.Count; i++)
             {
+                int row = html.Length;
                 html.AppendLine("<tr>");
                 html.AppendLine("<td>" + (i + 1).ToString() + "</td>");
 
@@ -738,7 +740,10 @@ public static class FolderHelper
                 else
                 {
                     if (!duplicate && list[0].Length == list[1].Length && list[0].LastWriteTime.Ticks == list[1].LastWriteTime.Ticks)
+                    {
+                        html.Length = row;
                         continue;
+                    }
 
                     html.Append("<td><nobr>");
                     html.Append(ThumbnailHelper.Thumbnail(Path.Combine(firstFolder, name)));

@@ -91,7 +91,7 @@ public class InfoLite {
 	#endregion
 	#region Method
 	public string RelativePath(string root) {
-		if (FullName.Length > root.Length) return FullName.Substring(root.Length + 1);
+		if (FullName.Length > root.Length) return FullName.Substring(root.TrimEnd('\\', '/').Length + 1);
 		return FullName;
 	}
 	#endregion

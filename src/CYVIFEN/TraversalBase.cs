@@ -61,7 +61,7 @@ public abstract class TraversalBase {
 		Parallel.For(0, Items.Count, i => {
 			InfoLite inf = Items[i];
 			if (inf.FullName.Length < path_length) return; // avoid/safe error "Index was outside the bounds of the array."
-			if (!inf.FullName.StartsWith(path)) return;
+			if (inf.FullName != path && !inf.FullName.StartsWith(path + Path.DirectorySeparatorChar)) return;
 			if (inf.IsFile) { Interlocked.Increment(ref file_count); Interlocked.Add(ref file_size, inf.Length); }
 			if (inf.IsDirectory) Interlocked.Increment(ref folder_count);
 		});

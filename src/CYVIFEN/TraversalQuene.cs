@@ -16,9 +16,9 @@ public class TraversalQuene : TraversalBase {
 				if (Recursion) {
 					foreach (DirectoryInfo subFolder in di.GetDirectories()) {
 						if (!FolderHelper.IsAllowedFolder(subFolder)) continue;
+						queue.Enqueue(subFolder);
 						bool obtained = (seq >= PageStarting && seq < PageStopping);
 						if (obtained) {
-							queue.Enqueue(subFolder);
 							++FolderCount;
 							Items.Add(new InfoLite(subFolder));
 							if (obtained && delegateFolderProcess != null) delegateFolderProcess(subFolder, FolderFrom, FolderTo); // exec

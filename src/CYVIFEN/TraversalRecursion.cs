@@ -2,10 +2,12 @@ using System;
 using System.IO;
 
 public class TraversalRecursion : TraversalBase {
+	#region Field
+	int seq = 0;
+	#endregion
 	#region Method
 	public void Execute(string root) {
 		try {
-			int seq = 0;
 			int PageStarting = PageSize * PageNumber;
 			int PageStopping = PageStarting + PageSize;
 			if (!Directory.Exists(root)) return;
@@ -33,10 +35,10 @@ public class TraversalRecursion : TraversalBase {
 						++FolderCount;
 						Items.Add(new InfoLite(subFolder));
 						if (obtained && delegateFolderProcess != null) delegateFolderProcess(subFolder, FolderFrom, FolderTo);
-						Execute(subFolder.FullName);
 					}
 					if (seq >= PageStopping) return;
 					++seq;
+					Execute(subFolder.FullName);
 				}
 			}
 		} catch (Exception ex) { throw new Exception("TraversalRecursion.Execute ERROR:" + ex?.ToString()); }

@@ -25,7 +25,7 @@ public static class ZipHelper {
 				aZip.CompressionLevel = Ionic.Zlib.CompressionLevel.BestCompression;
 				if (password.Length > 0) aZip.Password = password;
 				if (Directory.Exists(srcPath)) {
-					if (delegateProgress == null) aZip.AddDirectory(srcPath);
+					if (delegateProgress == null && filterExtention == null) aZip.AddDirectory(srcPath);
 					else CompressFolder(aZip, srcPath, srcPath, filterExtention);
 				} else if (File.Exists(srcPath)) aZip.AddFile(srcPath, "");
 				aZip.Save(zipFile);
@@ -63,7 +63,7 @@ public static class ZipHelper {
 			if (recursion) {
 				foreach (DirectoryInfo di1 in di.GetDirectories()) {
 					if (di1.Name.StartsWith("@")) continue;
-					Decompress(di1.FullName, di1.FullName, password, encode, optimize, recursion, delete);
+					Decompress(di1.FullName, Path.Combine(targetFolder, di1.Name), password, encode, optimize, recursion, delete);
 				}
 			}
 		} catch (Exception ex) { throw new Exception("ZipHelper.Decompress ERROR:" + ex.Message); }
@@ -149,7 +149,10 @@ public static class ZipHelper {
 				proc.StartInfo.RedirectStandardOutput = true;
 				proc.StartInfo.CreateNoWindow = true;
 				proc.Start();
+				proc.StandardInput.Close();
 				proc.StandardOutput.ReadToEnd();
+				proc.WaitForExit();
+				if (proc.ExitCode != 0) throw new Exception("7z " + proc.ExitCode.ToString() + " " + fi.FullName);
 				if (optimize) FolderHelper.Optimize(new DirectoryInfo(extractPath));
 				if (delete) fi.Delete();
 				if (delegateProgress != null) delegateProgress(fi.FullName);
@@ -178,6 +181,7 @@ public static class ZipHelper {
 			proc.StartInfo.RedirectStandardOutput = true;
 			proc.StartInfo.CreateNoWindow = true;
 			proc.Start();
+			proc.StandardInput.Close();
 			string txt = proc.StandardOutput.ReadToEnd();
 
 			// parser
