@@ -136,7 +136,7 @@ namespace FolderMagic
                 if (encoding == "UTF-8 + BOM") encode = new UTF8Encoding(true);
                 if (encoding == "UNICODE") encode = Encoding.Unicode;
                 if (encoding == "GB2312") encode = Encoding.GetEncoding("GB2312");
-                if (encoding == "ANSI") encode = Encoding.ASCII;
+                if (encoding == "ANSI") encode = Encoding.Default;
                 //处理
                 foreach (InfoLite item in api.Items)
                 {
@@ -608,7 +608,7 @@ namespace FolderMagic
                         if (rdSettingDotnetzip.Checked)
                         {
                             //压缩包
-                            string pack = api.LastWriteTime.ToString("yyyy-MM-dd") + ZipHelper.DefaultExtension;
+                            string pack = (rdZipByFoldername.Checked ? dir.Name : api.LastWriteTime.ToString("yyyy-MM-dd")) + ZipHelper.DefaultExtension;
                             string fullname = FileHelper.FileEscape(Path.Combine(folder.FullName, pack));
                             if (txtSettingFolder.Text.Length > 0) fullname = Path.Combine(txtSettingFolder.Text, pack);
                             //压缩
@@ -616,8 +616,9 @@ namespace FolderMagic
                             //高速目录做中转
                             if (txtSettingFolder.Text.Length > 0)
                             {
-                                File.Move(fullname, Path.Combine(folder.FullName, pack));
-                                fullname = Path.Combine(folder.FullName, pack);
+                                string escaped = FileHelper.FileEscape(Path.Combine(folder.FullName, pack));
+                                File.Move(fullname, escaped);
+                                fullname = escaped;
                             }
                             //最后日期
                             FileInfo fi = new FileInfo(fullname);
@@ -633,7 +634,7 @@ namespace FolderMagic
                     for (int i = 0; i < mzips.Count; i++)
                     {
                         //按最后日期命名回原
-                        if (rdZipByLastWritetime.Checked)
+                        if (rdZipByLastWritetime.Checked && maps.ContainsKey(mzips[i].Name))
                         {
                             string fullname = Path.Combine(mzips[i].DirectoryName, mzips[i].LastWriteTime.ToString("yyyy-MM-dd") + ZipHelper.DefaultExtension);
                             fullname = FileHelper.FileEscape(fullname);

@@ -113,7 +113,7 @@ namespace FolderMagic
                 string file_to = rootTo;
                 if (folder.FullName.Length > rootFrom.Length)
                 {
-                    string folder_to_subfix = folder.FullName.Substring(rootFrom.Length + 1);
+                    string folder_to_subfix = folder.FullName.Substring(rootFrom.TrimEnd('\\', '/').Length + 1);
                     if (folder_to_subfix.StartsWith("\\"))
                     {
                         folder_to_subfix = folder_to_subfix.Substring(1);
@@ -139,7 +139,7 @@ namespace FolderMagic
                 string file_to = rootTo;
                 if (file.Directory.FullName.Length > rootFrom.Length)
                 {
-                    string folder_to_subfix = file.Directory.FullName.Substring(rootFrom.Length + 1);
+                    string folder_to_subfix = file.Directory.FullName.Substring(rootFrom.TrimEnd('\\', '/').Length + 1);
                     if (folder_to_subfix.StartsWith("\\"))
                     {
                         folder_to_subfix = folder_to_subfix.Substring(1);
@@ -460,7 +460,7 @@ namespace FolderMagic
                 {
                     if (Directory.Exists(txtMergeFromFolder.Text))
                     {
-                        Directory.Delete(txtMergeFromFolder.Text, true);
+                        FolderHelper.DeleteSpaceFolder(new DirectoryInfo(txtMergeFromFolder.Text));
                     }
                 }
                 wbMerge.Tag = "1";

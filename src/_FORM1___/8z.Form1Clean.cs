@@ -81,7 +81,7 @@ namespace FolderMagic
                     {
                         f.Delete();
                     }
-                    else if (RemovedExtensions.Length > 0 && RemovedExtensions.Contains(f.Extension.ToLower() + ","))
+                    else if (RemovedExtensions.Length > 0 && f.Extension.Length > 0 && RemovedExtensions.Contains(f.Extension.ToLower() + ","))
                     {
                         f.Delete();
                     }
@@ -102,7 +102,6 @@ namespace FolderMagic
             catch (Exception exception)
             {
                 clean_history.AppendLine(DateTime.Now.ToString("s") + " ERROR " + folder.FullName + " " + exception.Message + "<br>");
-                throw new Exception("Form1Clean.FolderCleaner ERROR:" + exception);
             }
         }
 
@@ -137,7 +136,7 @@ namespace FolderMagic
                 while (clean_node.Count > 0)
                 {
                     DirectoryInfo level = clean_node.Pop();
-                    FolderCleaner(level, false);
+                    if (level.FullName.Length > root.FullName.Length) FolderCleaner(level, false);
                 }
 
                 clean_history.Append(HtmlHelper.HTMLEnd());
