@@ -66,11 +66,12 @@ public class JobTests
             t.File("a/1.txt", "hello", Day1);
             t.File("a/b/2.txt", "hi", Day1);
             t.File("3.log", "12345678", Day2);
+            t.File("ab/c.txt", "xyz", Day1);
             for (int i = 1; i <= 2000; i++) t.File("f/" + i + ".dat", "ab", new DateTime(2021, 5, 6));
             FolderHelper.delegateProgress = null;
             string html = FolderHelper.Summary(t.Path).Replace("\r\n", "\n");
-            Assert.Contains("目录数：3 ", html);
-            Assert.Contains("文件数：2003<br>", html);
+            Assert.Contains("目录数：4 ", html);
+            Assert.Contains("文件数：2004<br>", html);
             Assert.Contains("字节数：3.92 KB", html);
             // Tables 1-3 (extension, folder, date) count each of the 2000 files once.
             foreach (string row in new[] { ".dat", Path.DirectorySeparatorChar + "f", "2021-05-06" })
@@ -98,6 +99,23 @@ public class JobTests
             Assert.Equal(new[] { "2021-10-01.zip", "2021-10-01~02.zip", "2021-10-02.zip", "@keep" }, Names(t.Path));
             Assert.Equal(new[] { "w.txt" }, Entries(t["2021-10-02.zip"]));
             Assert.Equal(Day2, File.GetLastWriteTime(t["2021-10-02.zip"]));
+            // Through the high-speed folder the clash is still avoided; naming by folder name holds in this core too.
+            t.File("d/v.txt", "v", Day1);
+            using (TempFolder fast = new TempFolder())
+            {
+                using (Window w = new Window("Zip"))
+                {
+                    w.Text("txtSettingFolder", fast.Path).Text("txtZipFolder", t.Path).Check("chZipDelete").Press("btnZip");
+                    t.File("e/u.txt", "u", Day1);
+                    w.Check("rdZipByFoldername").Press("btnZip");
+                }
+                Assert.Equal(new[] { "2021-10-01.zip", "2021-10-01~02.zip", "2021-10-01~03.zip", "2021-10-02.zip", "@keep", "e.zip" }, Names(t.Path));
+                Assert.Equal(new[] { "v.txt" }, Entries(t["2021-10-01~03.zip"]));
+                t.File("@keep/note.log", "n");
+                ZipHelper.delegateProgress = null;
+                ZipHelper.Compress(t["@keep"], fast["keep.zip"], "", "utf-8", new List<string> { ".log" });
+                Assert.Equal(new[] { "z.txt" }, Entries(fast["keep.zip"]));
+            }
         }
     }
 
@@ -128,11 +146,13 @@ public class JobTests
         {
             t.File("app/README", "r", Day1);
             t.File("app/src/main.c", "m", Day1);
+            t.File("mine.zip", "m", Day2);
             using (Window w = new Window("Zip"))
             {
-                w.SevenZipCore().Check("rdZipByFoldername").Check("chZipOptimize", false).Text("txtZipFolder", t.Path).Press("btnZip");
+                w.SevenZipCore().Check("chZipOptimize", false).Text("txtZipFolder", t.Path).Press("btnZip");
+                w.Check("rdZipByFoldername").Press("btnZip");
             }
-            Assert.Equal(new[] { "app", "app.zip" }, Names(t.Path));
+            Assert.Equal(new[] { "2021-10-01.zip", "app", "app.zip", "mine.zip" }, Names(t.Path));
             Assert.Equal(new[] { "README", "src/main.c" }, Entries(t["app.zip"]));
         }
     }
@@ -156,6 +176,10 @@ public class JobTests
             Assert.Equal(new[] { "doc.txt" }, Names(t["doc 02"]));
             Assert.Equal(new[] { "doc.txt" }, Names(t["sub/more"]));
             Assert.Equal(new[] { "old.txt" }, Names(t["doc"]));
+            ZipHelper.delegateProgress = null;
+            ZipHelper.Decompress(t.Path, t["out"]);
+            Assert.Equal(new[] { "doc.txt" }, Names(t["out/sub/more"]));
+            Assert.False(Directory.Exists(t["sub/more 02"]));
         }
     }
 
@@ -195,6 +219,9 @@ public class JobTests
                 w.Select("Unzip").Text("txtUnzipFolder", t.Path).Check("chUnzipPassword").Check("chUnzipChild", false).Press("btnUnzip");
             }
             Assert.Equal("a", File.ReadAllText(t["pack/a.txt"]));
+            ZipHelper.delegateProgress = null;
+            Assert.ThrowsAny<Exception>(() => ZipHelper.UnzipFolder(t.Path, "WRONG", true, false, true));
+            Assert.True(File.Exists(t["pack.7z"]));
         }
     }
 
@@ -216,7 +243,10 @@ public class JobTests
             Assert.Contains("onlyA.txt</nobr></td>\n<td color=green>✄</td>", html.Replace("\r\n", "\n"));
             Assert.Contains("<b>onlyB</b>", html);
             Assert.Contains("same.txt", html);
-            Assert.DoesNotContain("same.txt", FolderHelper.Compare(t["1"], t["2"], false));
+            string few = FolderHelper.Compare(t["1"] + Path.DirectorySeparatorChar, t["2"], false);
+            Assert.DoesNotContain("same.txt", few);
+            Assert.Contains("onlyA.txt</nobr>", few);
+            Assert.Equal(Regex.Matches(few, "<tr").Count, Regex.Matches(few, "</tr>").Count);
         }
     }
 
@@ -226,7 +256,8 @@ public class JobTests
         using (TempFolder t = new TempFolder())
         {
             t.File("from/app01/x.txt", "x");
-            t.Folder("from/@skip");
+            t.File("from/@skip/s.txt", "s");
+            t.File("from/loose.txt", "l");
             Directory.SetLastWriteTime(t["from/app01"], Day1);
             t.Folder("to/app01/2021-10-01");
             using (Window w = new Window("Merge"))
@@ -235,7 +266,8 @@ public class JobTests
             }
             Assert.Equal("x", File.ReadAllText(t["to/app01/2021-10-01 02/x.txt"]));
             Assert.False(Directory.Exists(t["to/@skip"]));
-            Assert.False(Directory.Exists(t["from"]));
+            Assert.Equal(new[] { "@skip", "loose.txt" }, Names(t["from"]));
+            Assert.Equal("s", File.ReadAllText(t["from/@skip/s.txt"]));
         }
     }
 
@@ -263,6 +295,13 @@ public class JobTests
         {
             t.File("sub/a.txt", "hello", Day1);
             string name = Path.GetFileName(t.Path);
+            // Paged (one item a page, the second page) the file inside sub is the only item, in either traversal.
+            TraversalQuene queue = new TraversalQuene { Recursion = true, PageSize = 1, PageNumber = 1 };
+            queue.Execute(t.Path);
+            TraversalRecursion recursion = new TraversalRecursion { Recursion = true, PageSize = 1, PageNumber = 1 };
+            recursion.Execute(t.Path);
+            foreach (TraversalBase paged in new TraversalBase[] { queue, recursion })
+                Assert.Equal(new[] { "a.txt" }, paged.Items.Select(i => i.Name).ToArray());
             using (Window w = new Window("Traversal"))
             {
                 w.Text("txtTraversalFolder", t.Path).Check("rdTraversalText").Press("btnTraversal");
@@ -288,11 +327,26 @@ public class JobTests
             t.Folder("emptydir/alsoempty");
             t.File("zero.bin", "");
             t.File("keep.txt", "k");
-            using (Window w = new Window("Clean"))
+            // A file that can't be deleted stops only its own folder.
+            string locked = t.File("bad/locked.bin", "");
+            Process.Start("chattr", "+i \"" + locked + "\"").WaitForExit();
+            try
             {
-                w.Text("txtCleanFolder", t.Path).Check("chClean0File").Press("btnClean");
+                using (Window w = new Window("Clean"))
+                {
+                    w.Text("txtCleanFolder", t.Path).Check("chClean0File").Press("btnClean");
+                    // A working folder that is emptied stays, and the folder around it is left alone.
+                    t.Folder("work/empty");
+                    t.File("outside.bin", "");
+                    w.Text("txtCleanFolder", t["work"]).Press("btnClean");
+                }
             }
-            Assert.Equal(new[] { "keep.txt" }, Names(t.Path));
+            finally { Process.Start("chattr", "-i \"" + locked + "\"").WaitForExit(); }
+            Assert.Equal(new[] { "bad", "keep.txt", "outside.bin", "work" }, Names(t.Path));
+            Assert.Empty(Names(t["work"]));
+            t.Folder("gone/empty");
+            FolderHelper.DeleteSpaceFolder(new DirectoryInfo(t["gone"]), true);
+            Assert.False(Directory.Exists(t["gone"]));
         }
     }
 
@@ -304,6 +358,7 @@ public class JobTests
             t.File("junk.TMP", "j");
             t.File("old.txt", "o", new DateTime(2000, 1, 1));
             t.File("new.txt", "n");
+            t.File("README", "r");
             t.File("chain/only/deep/k.txt", "k");
             using (Window w = new Window("Clean"))
             {
@@ -312,7 +367,7 @@ public class JobTests
                 w.Get<DateTimePicker>("dtCleanEnd").Value = new DateTime(2001, 1, 1);
                 w.Press("btnClean");
             }
-            Assert.Equal(new[] { "chain", "new.txt" }, Names(t.Path));
+            Assert.Equal(new[] { "README", "chain", "new.txt" }, Names(t.Path));
             Assert.Equal(new[] { "k.txt" }, Names(t["chain"]));
         }
     }
@@ -372,6 +427,13 @@ public class JobTests
             Assert.Equal(GB2312.GetBytes("中文"), File.ReadAllBytes(t["gb.bak"]));
             Assert.Equal(new[] { "@skip", "bom.bak", "bom.txt", "gb.bak", "gb.txt", "pic.png", "utf.txt" }, Names(t.Path));
             Assert.Equal(GB2312.GetBytes("中文"), File.ReadAllBytes(t["@skip/gb.txt"]));
+            using (Window w = new Window("Transfer"))
+            {
+                w.Text("txtTransferFolder", t.Path).Check("chTransferBackup", false);
+                w.Get<ComboBox>("cbTransferTo").SelectedItem = "ANSI";
+                w.Press("btnTransfer");
+            }
+            Assert.Equal("中文", File.ReadAllText(t["gb.txt"], Encoding.Default));
         }
     }
 
@@ -386,9 +448,11 @@ public class JobTests
             using (Window w = new Window("Copy"))
             {
                 w.Text("txtCopyFromFolder", t["from"]).Text("txtCopyToFolder", t["to"]).Press("btnCopy");
+                w.Text("txtCopyFromFolder", t["from"] + Path.DirectorySeparatorChar).Text("txtCopyToFolder", t.Folder("to2")).Press("btnCopy");
             }
             Assert.Equal("old", File.ReadAllText(t["to/x.txt"]));
             Assert.Equal("y", File.ReadAllText(t["to/sub/deeper/y.txt"]));
+            Assert.Equal("y", File.ReadAllText(t["to2/sub/deeper/y.txt"]));
         }
     }
 
