@@ -3,11 +3,9 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 
 //功能：目录操作类
 //说明：只负责关于文件夹的功能：文件夹自身基础功能和与其他模块的衔接功能。

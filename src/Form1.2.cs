@@ -1,16 +1,7 @@
 using System;
 using System.IO;
-using System.IO.Ports;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Web.Script;
-using System.Web;
-using System.Web.UI;
-using Microsoft.CSharp;
-using System.Security.Permissions;
-using Microsoft.Win32;
-using Drawing = System.Drawing;
 public delegate void delegateFunc(string value);
 public delegate string delegateFolderProcessor(DirectoryInfo folder, string rootFrom, string rootTo);
 public delegate string delegateFileProcessor(FileInfo file, string rootFrom, string rootTo);

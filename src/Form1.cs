@@ -1,15 +1,11 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Data;
-using System.Web;
 using System.Diagnostics;
 using System.Windows.Forms;
-using System.Collections;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Microsoft.Win32;
-using System.Security;
 namespace FolderMagic
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using System.Web.Script.Serialization;
 
 namespace FolderMagic
 {

@@ -1,6 +1,5 @@
 using Ionic.Zip;
 using System;
-using System.Windows;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;

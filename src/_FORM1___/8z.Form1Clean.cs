@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using System.Web;
 using System.Windows.Forms;
 using System.IO;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Core;
-using System.Web.Script.Serialization;
 
 
 namespace FolderMagic

@@ -1,5 +1,4 @@
 using System;
-using System.Web;
 using System.Windows.Forms;
 
 namespace FolderMagic

@@ -1,11 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.IO;
-using System.Windows.Forms;
-using System.Security.Cryptography;
-
 namespace FolderMagic
 {
     public partial class Form1 : System.Windows.Forms.Form
