@@ -3,22 +3,22 @@ using System.IO;
 
 public class InfoLite {
 	#region Field
-	DirectoryInfo cv = null;
-	FileInfo cw = null;
-	string cy = "";
-	LiteType cz = LiteType.Undefined;
-	long da = 0;
-	long db = 0;
-	DateTime dc = DateTime.Now;
+	DirectoryInfo directory = null;
+	FileInfo file = null;
+	string fullName = "";
+	LiteType type = LiteType.Undefined;
+	long length = 0;
+	long compress = 0;
+	DateTime lastWriteTime = DateTime.Now;
 	#endregion
 	#region Property
-	public DirectoryInfo IsaDirectory { get => cv; set => cv = value; }
-	public FileInfo IsaFile { get => cw; set => cw = value; }
-	public string FullName { get => cy; set => cy = value; }
-	public LiteType Type { get => cz; set => cz = value; }
-	public long Length { get => da; set => da = value; }
-	public long Compress { get => db; set => db = value; }
-	public DateTime LastWriteTime { get => dc; set => dc = value; }
+	public DirectoryInfo IsaDirectory { get => directory; set => directory = value; }
+	public FileInfo IsaFile { get => file; set => file = value; }
+	public string FullName { get => fullName; set => fullName = value; }
+	public LiteType Type { get => type; set => type = value; }
+	public long Length { get => length; set => length = value; }
+	public long Compress { get => compress; set => compress = value; }
+	public DateTime LastWriteTime { get => lastWriteTime; set => lastWriteTime = value; }
 	public bool IsDirectory { get { return Type == LiteType.Directory; } }
 	public bool IsFile { get { return Type == LiteType.File; } }
 	#endregion

@@ -1,4 +1,3 @@
-using IFileInfo = System.IO.FileInfo;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,36 +6,36 @@ using System.Threading.Tasks;
 
 public abstract class TraversalBase {
 	#region Event
-	delegateFolderProcessor dd = null;
-	delegateFileProcessor de = null;
+	delegateFolderProcessor folderProcess = null;
+	delegateFileProcessor fileProcess = null;
 	#endregion
 	#region Field
-	string df = "";
-	string dg = "";
-	delegateFunc dh = null;
-	bool di = false;
-	int dj = Int32.MaxValue;
-	int dk = 0;
-	List<InfoLite> dl = new List<InfoLite>();
-	int dm = 0;
-	int dn = 0;
-	long dp = 0;
-	DateTime dq = DateTime.Now.AddYears(-40);
+	string folderFrom = "";
+	string folderTo = "";
+	delegateFunc progress = null;
+	bool recursion = false;
+	int pageSize = Int32.MaxValue;
+	int pageNumber = 0;
+	List<InfoLite> items = new List<InfoLite>();
+	int fileCount = 0;
+	int folderCount = 0;
+	long length = 0;
+	DateTime lastWriteTime = DateTime.Now.AddYears(-40);
 	#endregion
 	#region Property
-	public delegateFolderProcessor delegateFolderProcess { get => dd; set => dd = value; }
-	public delegateFileProcessor delegateFileProcess { get => de; set => de = value; }
-	public string FolderFrom { get => df; set => df = value; }
-	public string FolderTo { get => dg; set => dg = value; }
-	public delegateFunc delegateProgress { get => dh; set => dh = value; }
-	public bool Recursion { get => di; set => di = value; }
-	public int PageSize { get => dj; set => dj = value; }
-	public int PageNumber { get => dk; set => dk = value; }
-	public List<InfoLite> Items { get => dl; set => dl = value; }
-	public int FileCount { get => dm; set => dm = value; }
-	public int FolderCount { get => dn; set => dn = value; }
-	public long Length { get => dp; set => dp = value; }
-	public DateTime LastWriteTime { get => dq; set => dq = value; }
+	public delegateFolderProcessor delegateFolderProcess { get => folderProcess; set => folderProcess = value; }
+	public delegateFileProcessor delegateFileProcess { get => fileProcess; set => fileProcess = value; }
+	public string FolderFrom { get => folderFrom; set => folderFrom = value; }
+	public string FolderTo { get => folderTo; set => folderTo = value; }
+	public delegateFunc delegateProgress { get => progress; set => progress = value; }
+	public bool Recursion { get => recursion; set => recursion = value; }
+	public int PageSize { get => pageSize; set => pageSize = value; }
+	public int PageNumber { get => pageNumber; set => pageNumber = value; }
+	public List<InfoLite> Items { get => items; set => items = value; }
+	public int FileCount { get => fileCount; set => fileCount = value; }
+	public int FolderCount { get => folderCount; set => folderCount = value; }
+	public long Length { get => length; set => length = value; }
+	public DateTime LastWriteTime { get => lastWriteTime; set => lastWriteTime = value; }
 	#endregion
 	#region Method
 	public void Sort() {
@@ -48,8 +47,8 @@ public abstract class TraversalBase {
 			if (item.IsDirectory) folders.Add(item.IsaDirectory);
 		return folders;
 	}
-	public List<IFileInfo> Files() {
-		List<IFileInfo> files = new List<IFileInfo>();
+	public List<FileInfo> Files() {
+		List<FileInfo> files = new List<FileInfo>();
 		foreach (InfoLite item in Items)
 			if (item.IsFile) files.Add(item.IsaFile);
 		return files;

@@ -7,14 +7,14 @@ using System.Diagnostics;
 
 public static class ZipHelper {
 	#region Field
-	static string cs = "";
-	static readonly string ct = ".zip";
-	static delegateFunc cu = null;
+	static string app7z = "";
+	static readonly string defaultExtension = ".zip";
+	static delegateFunc progress = null;
 	#endregion
 	#region Property
-	public static string App7z { set => cs = value; get => cs; }
-	public static string DefaultExtension { get { return ct; } }
-	public static delegateFunc delegateProgress { set => cu = value; get => cu; }
+	public static string App7z { set => app7z = value; get => app7z; }
+	public static string DefaultExtension { get { return defaultExtension; } }
+	public static delegateFunc delegateProgress { set => progress = value; get => progress; }
 	#endregion
 	#region Method
 	public static void Compress(string srcPath, string zipFile, string password = "", string encode = "UTF-8", List<string> filterExtention = null) {
@@ -92,16 +92,16 @@ public static class ZipHelper {
 		// return: stdout in string
 
 		try {
-			DirectoryInfo two = new DirectoryInfo(rootFolder);
-			DirectoryInfo onez = new DirectoryInfo(childFolder);
+			DirectoryInfo root = new DirectoryInfo(rootFolder);
+			DirectoryInfo child = new DirectoryInfo(childFolder);
 			rndFile = FolderHelper.RandFolder(16) + zipExtension;
-			string zipPath = Path.Combine(two.FullName, rndFile);
+			string zipPath = Path.Combine(root.FullName, rndFile);
 			if (tempFolder.Length > 0) zipPath = Path.Combine(tempFolder, rndFile);
 			// params
 			StringBuilder strArgs = new StringBuilder();
 			strArgs.Append("a "); // a certain argument, a for add, x for extract
 			strArgs.Append("\"" + zipPath + "\" ");
-			strArgs.Append("\"" + Path.Combine(onez.FullName, "*") + "\" ");
+			strArgs.Append("\"" + Path.Combine(child.FullName, "*") + "\" ");
 			if (password.Length > 0) strArgs.Append("\"-p" + password + "\" ");
 			strArgs.Append("-r"); // handle sub-folder
 
@@ -120,7 +120,7 @@ public static class ZipHelper {
 			FileInfo fi = new FileInfo(zipPath);
 			fi.LastWriteTime = lastWrite;
 
-			if (tempFolder.Length > 0) File.Move(zipPath, Path.Combine(two.FullName, rndFile));
+			if (tempFolder.Length > 0) File.Move(zipPath, Path.Combine(root.FullName, rndFile));
 
 			return str.Replace("\n", "<br>\n") + "<br>";
 		} catch (Exception ex) { throw new Exception("ZipHelper.ZipDirectory ERROR:" + ex.Message); }
