@@ -25,7 +25,7 @@ public class FolderFetcher
         foreach (InfoLite item in traversal.Items)
         {
             rows.Add(new string[] { item.RelativePath(root), item.IsFile ? item.Length.ToString() : "",
-                item.IsFile ? EncodingName(item.IsaFile) : "", item.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") });
+                item.IsFile ? EncodingName(item.FileInfo) : "", item.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") });
         }
 
         StringBuilder text = new StringBuilder();
@@ -120,7 +120,7 @@ public class FolderFetcher
             html.Append("<tr><td><nobr>" + ThumbnailHelper.Thumbnail(item.IsDirectory ? item.FullName + "\\" : item.FullName) + name + "</nobr></td>");
             html.Append("<td align=right>" + (item.IsFile ? FileHelper.FileSize(item.Length) : "") + "</td>");
             html.Append("<td>" + item.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + "</td>");
-            if (showEncoding) html.Append("<td>" + (!zip && item.IsFile ? EncodingName(item.IsaFile) : "") + "</td>");
+            if (showEncoding) html.Append("<td>" + (!zip && item.IsFile ? EncodingName(item.FileInfo) : "") + "</td>");
             html.AppendLine("</tr>");
             if (delegateProgress != null) delegateProgress(item.FullName);
         }

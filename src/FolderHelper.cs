@@ -171,19 +171,19 @@ public static class FolderHelper
     {
         try
         {
-            TraversalQuene ff = new TraversalQuene();
-            ff.Recursion = true;
-            ff.delegateProgress = delegateProgress;
-            ff.Execute(srcFolder);
+            TraversalQuene traversal = new TraversalQuene();
+            traversal.Recursion = true;
+            traversal.delegateProgress = delegateProgress;
+            traversal.Execute(srcFolder);
 
             ConcurrentDictionary<string, SummaryInfo> hashFiles = new ConcurrentDictionary<string, SummaryInfo>();
             ConcurrentDictionary<string, SummaryInfo> hashDate = new ConcurrentDictionary<string, SummaryInfo>();
-            Parallel.For(0, ff.Items.Count, i =>
+            Parallel.For(0, traversal.Items.Count, i =>
             {
-                InfoLite name = ff.Items[i];
-                if (name.IsFile)
+                InfoLite item = traversal.Items[i];
+                if (item.IsFile)
                 {
-                    FileInfo file = name.IsaFile;
+                    FileInfo file = item.FileInfo;
                     lock (hashFiles)
                     if (!hashFiles.ContainsKey(file.Extension.ToLower()))
                     {
@@ -220,23 +220,23 @@ public static class FolderHelper
             });
 
             ConcurrentDictionary<string, SummaryInfo> hashFolder = new ConcurrentDictionary<string, SummaryInfo>();
-            Parallel.For(0, ff.Items.Count, i =>
+            Parallel.For(0, traversal.Items.Count, i =>
             {
-                InfoLite name = ff.Items[i];
-                if (name.IsDirectory)
+                InfoLite item = traversal.Items[i];
+                if (item.IsDirectory)
                 {
-                    DirectoryInfo folder = name.IsaDirectory;
+                    DirectoryInfo folder = item.DirectoryInfo;
                     string foldername = folder.FullName.Substring(srcFolder.Length);
                     if (!hashFolder.ContainsKey(foldername))
                     {
                         hashFolder.TryAdd(foldername, new SummaryInfo(foldername, 0, 0));
                     }
-                    Parallel.For(0, ff.Items.Count, j =>
+                    Parallel.For(0, traversal.Items.Count, j =>
                     {
-                        InfoLite name1 = ff.Items[j];
-                        if (name1.IsFile)
+                        InfoLite fileItem = traversal.Items[j];
+                        if (fileItem.IsFile)
                         {
-                            FileInfo file = name1.IsaFile;
+                            FileInfo file = fileItem.FileInfo;
                             if (file.DirectoryName == folder.FullName)
                             {
                                 lock (hashFolder)
@@ -267,9 +267,9 @@ public static class FolderHelper
 
             html.AppendLine("<hr>");
             html.AppendLine("<h2>目录（" + WebUtility.HtmlEncode(srcFolder) + "）的概要信息</h2>");
-            html.AppendLine("目录数：" + ff.FolderCount.ToString() + " （各级）<br>");
-            html.AppendLine("文件数：" + ff.FileCount.ToString() + "<br>");
-            html.AppendLine("字节数：" + FileHelper.FileSize(ff.Length));
+            html.AppendLine("目录数：" + traversal.FolderCount.ToString() + " （各级）<br>");
+            html.AppendLine("文件数：" + traversal.FileCount.ToString() + "<br>");
+            html.AppendLine("字节数：" + FileHelper.FileSize(traversal.Length));
 
             html.AppendLine("<h3>1、文件类型统计</h3>");
             html.AppendLine(Hash2Table(hashFiles, new List<string>() { "后缀Extention", "文件数Files", "字节数Bytes" }, "length"));
@@ -281,11 +281,11 @@ public static class FolderHelper
             html.AppendLine(Hash2Table(hashDate, new List<string>() { "日期Date", "文件数Files", "字节数Bytes" }, "-name"));
 
             List<FileInfo> fileList = new List<FileInfo>();
-            foreach (InfoLite info in ff.Items)
+            foreach (InfoLite info in traversal.Items)
             {
                 if (info.IsFile)
                 {
-                    fileList.Add(info.IsaFile);
+                    fileList.Add(info.FileInfo);
                 }
             }
             fileList.Sort((a, b) => Comparer<long>.Default.Compare(b.Length, a.Length));
@@ -320,7 +320,7 @@ public static class FolderHelper
             {
                 int folders, files;
                 long length;
-                ff.FolderCounting(folder.FullName, out folders, out files, out length);
+                traversal.FolderCounting(folder.FullName, out folders, out files, out length);
                 html.AppendLine("<tr>");
                 html.AppendLine("<td>" + k.ToString() + "</td>");
                 html.AppendLine("<td>\\" + WebUtility.HtmlEncode(folder.Name) + "</td>");
@@ -613,19 +613,19 @@ public static class FolderHelper
             if (!Directory.Exists(firstFolder)) return "firstFolder ERROR:" + firstFolder;
             firstFolder = new DirectoryInfo(firstFolder).FullName;
 
-            TraversalQuene ff = new TraversalQuene();
-            ff.Recursion = true;
-            ff.delegateProgress = delegateProgress;
-            ff.Execute(firstFolder);
+            TraversalQuene first = new TraversalQuene();
+            first.Recursion = true;
+            first.delegateProgress = delegateProgress;
+            first.Execute(firstFolder);
             //-------------------------------------
             if (!Directory.Exists(secondFolder)) return "secondFolder ERROR:" + secondFolder;
             secondFolder = new DirectoryInfo(secondFolder).FullName;
 
-            TraversalQuene ss = new TraversalQuene();
-            ss.Recursion = true;
-            ss.delegateProgress = delegateProgress;
-            ss.Execute(secondFolder);
-            if (ff.Items.Count > 65536 || ss.Items.Count > 65536)
+            TraversalQuene second = new TraversalQuene();
+            second.Recursion = true;
+            second.delegateProgress = delegateProgress;
+            second.Execute(secondFolder);
+            if (first.Items.Count > 65536 || second.Items.Count > 65536)
             {
                 return "文件太多，请取消【显示完全相同的文件】选项。";
             }
@@ -633,7 +633,7 @@ public static class FolderHelper
             //合并文件集合
             Hashtable hash = new Hashtable();
             List<string> listKey = new List<string>();
-            foreach (InfoLite info in ff.Items)
+            foreach (InfoLite info in first.Items)
             {
                 string naked = info.RelativePath(firstFolder);
                 string lower = naked.ToLower();
@@ -643,7 +643,7 @@ public static class FolderHelper
                     listKey.Add(naked);
                 }
             }
-            foreach (InfoLite info in ss.Items)
+            foreach (InfoLite info in second.Items)
             {
                 string naked = info.RelativePath(secondFolder);
                 string lower = naked.ToLower();

@@ -296,13 +296,13 @@ namespace FolderMagic
                         TraversalQuene t = new TraversalQuene();
                         t.Recursion = true;
                         t.Execute(d.FullName);
-                        string arhieveFolder = Path.Combine(root.FullName, txtArchivePre.Text + t.LastWriteTime.ToString("yyyy-MM-dd"));
+                        string archiveFolder = Path.Combine(root.FullName, txtArchivePre.Text + t.LastWriteTime.ToString("yyyy-MM-dd"));
                         if (chArchiveLength.Checked)
-                            arhieveFolder = arhieveFolder + " " + t.Length;
-                        arhieveFolder = FileHelper.DirectoryEscape(arhieveFolder);
+                            archiveFolder = archiveFolder + " " + t.Length;
+                        archiveFolder = FileHelper.DirectoryEscape(archiveFolder);
 
                         Directory.SetLastWriteTime(d.FullName, t.LastWriteTime);
-                        Directory.Move(d.FullName, arhieveFolder);
+                        Directory.Move(d.FullName, archiveFolder);
                         ProgressFunc(d.FullName);
                     }
                 }

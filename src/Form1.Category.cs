@@ -93,17 +93,17 @@ namespace FolderMagic
             {
                 ProgressStart();
 
-                string subfolder_fromat = "extention";
-                if (rdCategoryByYear.Checked) subfolder_fromat = "yyyy";
-                if (rdCategoryByYearMonth.Checked) subfolder_fromat = "yyyy-MM";
-                if (rdCategoryByYearMonthDay.Checked) subfolder_fromat = "yyyy-MM-dd";
-                if (rdCategoryByExtention.Checked) subfolder_fromat = "extention";
+                string subfolder_format = "extention";
+                if (rdCategoryByYear.Checked) subfolder_format = "yyyy";
+                if (rdCategoryByYearMonth.Checked) subfolder_format = "yyyy-MM";
+                if (rdCategoryByYearMonthDay.Checked) subfolder_format = "yyyy-MM-dd";
+                if (rdCategoryByExtention.Checked) subfolder_format = "extention";
                 StringBuilder history = new StringBuilder();
                 history.AppendLine(HtmlHelper.HTMLHead());
 
                 FolderHelper.history.Clear(); FolderHelper.history_count = 0;
                 FolderHelper.delegateProgress = new delegateFunc(ProgressFunc);
-                FolderHelper.Category(txtCategoryFromFolder.Text, txtCategoryToFolder.Text, subfolder_fromat);
+                FolderHelper.Category(txtCategoryFromFolder.Text, txtCategoryToFolder.Text, subfolder_format);
                 history.AppendLine(FolderHelper.history.ToString());
                 FolderHelper.history.Clear(); FolderHelper.history_count = 0;
                 if (chCategoryDelete.Checked)

@@ -100,7 +100,7 @@ namespace FolderMagic
             }
         }
 
-        private int copy_folfer_count { get; set; }
+        private int copy_folder_count { get; set; }
         private int copy_file_count { get; set; }
         private long copy_file_length { get; set; }
         private StringBuilder copy_history { get; set; } = new StringBuilder();
@@ -112,16 +112,16 @@ namespace FolderMagic
                 string file_to = rootTo;
                 if (folder.FullName.Length > rootFrom.Length)
                 {
-                    string folder_to_subfix = folder.FullName.Substring(rootFrom.TrimEnd('\\', '/').Length + 1);
-                    if (folder_to_subfix.StartsWith("\\"))
+                    string folder_to_suffix = folder.FullName.Substring(rootFrom.TrimEnd('\\', '/').Length + 1);
+                    if (folder_to_suffix.StartsWith("\\"))
                     {
-                        folder_to_subfix = folder_to_subfix.Substring(1);
+                        folder_to_suffix = folder_to_suffix.Substring(1);
                     }
-                    file_to = Path.Combine(rootTo, folder_to_subfix);
+                    file_to = Path.Combine(rootTo, folder_to_suffix);
                 }
                 if (!Directory.Exists(file_to)) { Directory.CreateDirectory(file_to); }
 
-                copy_folfer_count++;
+                copy_folder_count++;
                 return file_to;
             }
             catch (Exception err)
@@ -138,12 +138,12 @@ namespace FolderMagic
                 string file_to = rootTo;
                 if (file.Directory.FullName.Length > rootFrom.Length)
                 {
-                    string folder_to_subfix = file.Directory.FullName.Substring(rootFrom.TrimEnd('\\', '/').Length + 1);
-                    if (folder_to_subfix.StartsWith("\\"))
+                    string folder_to_suffix = file.Directory.FullName.Substring(rootFrom.TrimEnd('\\', '/').Length + 1);
+                    if (folder_to_suffix.StartsWith("\\"))
                     {
-                        folder_to_subfix = folder_to_subfix.Substring(1);
+                        folder_to_suffix = folder_to_suffix.Substring(1);
                     }
-                    file_to = Path.Combine(rootTo, folder_to_subfix);
+                    file_to = Path.Combine(rootTo, folder_to_suffix);
                 }
                 string from_folder_file_to_file = Path.Combine(file_to, file.Name);
                 if (File.Exists(from_folder_file_to_file))
@@ -193,7 +193,7 @@ namespace FolderMagic
             {
                 ProgressStart();
 
-                copy_folfer_count = 0;
+                copy_folder_count = 0;
                 copy_file_count = 0;
                 copy_file_length = 0;
                 copy_history.Clear();
@@ -215,7 +215,7 @@ namespace FolderMagic
                 copy_history.AppendLine("<hr noshade size=1>");
                 copy_history.AppendLine("FROM " + txtCopyFromFolder.Text + "<br>");
                 copy_history.AppendLine("  TO " + txtCopyToFolder.Text + "<br>");
-                copy_history.AppendLine("HAVE " + copy_folfer_count.ToString() + " FOLDERS COPIED.<br>");
+                copy_history.AppendLine("HAVE " + copy_folder_count.ToString() + " FOLDERS COPIED.<br>");
                 copy_history.AppendLine("HAVE " + copy_file_count.ToString() + " FILES COPIED.<br>");
                 copy_history.AppendLine("HAVE " + FileHelper.FileSize(copy_file_length) + " BYTES COPIED.<br>");
                 copy_history.Append(HtmlHelper.HTMLEnd());

@@ -16,11 +16,11 @@ namespace FolderMagic
 			try{
 				if(this.tab_name.Length<1){return;}
 				List<string> foldList=new List<string>();
-				List<int> pageSize=new List<int>{0,0};
+				List<int> pages=new List<int>{0,0};
 				if(this.tab.Controls.ContainsKey("txt"+this.tab_name+"FromFolder"))
 				{
-					pageSize[0]=int.Parse("0"+((Label)ControlOf("nb"+this.tab_name+"From")).Text);
-					pageSize[1]=int.Parse("0"+((Label)ControlOf("nb"+this.tab_name+"To")).Text);
+					pages[0]=int.Parse("0"+((Label)ControlOf("nb"+this.tab_name+"From")).Text);
+					pages[1]=int.Parse("0"+((Label)ControlOf("nb"+this.tab_name+"To")).Text);
 					TextBox txtFromFolder=(TextBox)ControlOf("txt"+this.tab_name+"FromFolder");
 					string this_display;
 					if(this.FolderChecker(txtFromFolder.Text,out this_display))
@@ -36,8 +36,8 @@ namespace FolderMagic
 						fileSystemWatcher2.Path=that_display;
 					}
 				}else{
-					pageSize[0]=int.Parse(((Label)ControlOf("nb"+this.tab_name)).Text);
-					pageSize[1]=0;
+					pages[0]=int.Parse(((Label)ControlOf("nb"+this.tab_name)).Text);
+					pages[1]=0;
 					TextBox txtFolder=(TextBox)ControlOf("txt"+this.tab_name+"Folder");
 					string this_display;
 					if(this.FolderChecker(txtFolder.Text,out this_display))
@@ -49,7 +49,7 @@ namespace FolderMagic
 				{
 					FolderFetcher ff = new FolderFetcher();
 					ff.delegateProgress=this.ProgressFunc;
-					((WebBrowser)ControlOf("wb"+this.tab_name)).DocumentText=ff.FolderView(foldList,pageSize,this.chSettingEncoder.Checked);
+					((WebBrowser)ControlOf("wb"+this.tab_name)).DocumentText=ff.FolderView(foldList,pages,this.chSettingEncoder.Checked);
 					this.tab.Tag="1";
 					this.ProgressClear();
 				}

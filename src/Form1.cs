@@ -115,10 +115,10 @@ namespace FolderMagic
                 //开启等待条显示
                 this.ProgressStart();
                 //获得所有文件
-                TraversalQuene api = new TraversalQuene();
-                api.Recursion = true;
-                api.delegateProgress = this.ProgressFunc;
-                api.Execute(txtTransferFolder.Text);
+                TraversalQuene traversal = new TraversalQuene();
+                traversal.Recursion = true;
+                traversal.delegateProgress = this.ProgressFunc;
+                traversal.Execute(txtTransferFolder.Text);
                 //扩展名
                 List<string> extensions = new List<string>();
                 if (txtTransferExtension.Text.Length > 0)
@@ -134,10 +134,10 @@ namespace FolderMagic
                 if (encoding == "GB2312") encode = Encoding.GetEncoding("GB2312");
                 if (encoding == "ANSI") encode = Encoding.Default;
                 //处理
-                foreach (InfoLite item in api.Items)
+                foreach (InfoLite item in traversal.Items)
                 {
                     if (!item.IsFile) continue;
-                    FileInfo file = item.IsaFile;
+                    FileInfo file = item.FileInfo;
                     if (file.Name.StartsWith("@")) continue;
                     if (file.Directory.Name.StartsWith("@")) continue;
                     if (FileHelper.IsaBinaryFile(file.Extension)) continue;
@@ -408,7 +408,7 @@ namespace FolderMagic
                    "FeatureControl\\";
 
             uint IE_Value;
-            IE_Value = (uint)GeoEmulationModee(ieVersion);
+            IE_Value = (uint)GetEmulationMode(ieVersion);
 
             Registry.SetValue(featureControlRegKey + "FEATURE_BROWSER_EMULATION",
                 appName, IE_Value, RegistryValueKind.DWord);
@@ -448,7 +448,7 @@ namespace FolderMagic
         /// <summary>
         /// 指定INTERNET EXPLORER的版本模式
         /// </summary>
-        public static uint GeoEmulationModee(int browserVersion)
+        public static uint GetEmulationMode(int browserVersion)
         {
             uint mode = 11000; // Internet Explorer 11. Webpages are displayed in IE11 Standards mode, 
                                // regardless of the !DOCTYPE directive.
@@ -583,12 +583,12 @@ namespace FolderMagic
                         target = FolderHelper.Digging(dir).FullName;
                     }
                     //获取文件
-                    TraversalQuene api = new TraversalQuene();
-                    api.Recursion = true;
-                    api.Execute(target);
+                    TraversalQuene traversal = new TraversalQuene();
+                    traversal.Recursion = true;
+                    traversal.Execute(target);
                     ProgressFunc(dir.FullName);
                     //非空目录
-                    if (api.FileCount >= 1)
+                    if (traversal.FileCount >= 1)
                     {
                         //密码
                         string password = (chZipPassword.Checked && txtSettingPassword.Text.Length > 0) ? txtSettingPassword.Text : "";
@@ -597,14 +597,14 @@ namespace FolderMagic
                         {
                             //压缩包
                             string mapfile;
-                            ZipHelper.ZipDirectory(folder.FullName, txtSettingFolder.Text, target, ZipHelper.DefaultExtension, api.LastWriteTime, password, chZipDelete.Checked, out mapfile);
+                            ZipHelper.ZipDirectory(folder.FullName, txtSettingFolder.Text, target, ZipHelper.DefaultExtension, traversal.LastWriteTime, password, chZipDelete.Checked, out mapfile);
                             maps.Add(mapfile, dir.Name + ZipHelper.DefaultExtension);
                         }
                         //dotnetzip压缩核心
                         if (rdSettingDotnetzip.Checked)
                         {
                             //压缩包
-                            string pack = (rdZipByFoldername.Checked ? dir.Name : api.LastWriteTime.ToString("yyyy-MM-dd")) + ZipHelper.DefaultExtension;
+                            string pack = (rdZipByFoldername.Checked ? dir.Name : traversal.LastWriteTime.ToString("yyyy-MM-dd")) + ZipHelper.DefaultExtension;
                             string fullname = FileHelper.FileEscape(Path.Combine(folder.FullName, pack));
                             if (txtSettingFolder.Text.Length > 0) fullname = Path.Combine(txtSettingFolder.Text, pack);
                             //压缩
@@ -618,7 +618,7 @@ namespace FolderMagic
                             }
                             //最后日期
                             FileInfo fi = new FileInfo(fullname);
-                            fi.LastWriteTime = api.LastWriteTime;
+                            fi.LastWriteTime = traversal.LastWriteTime;
                         }
                     }
                 }

@@ -12,8 +12,8 @@ public class InfoLite {
 	DateTime lastWriteTime = DateTime.Now;
 	#endregion
 	#region Property
-	public DirectoryInfo IsaDirectory { get => directory; set => directory = value; }
-	public FileInfo IsaFile { get => file; set => file = value; }
+	public DirectoryInfo DirectoryInfo { get => directory; set => directory = value; }
+	public FileInfo FileInfo { get => file; set => file = value; }
 	public string FullName { get => fullName; set => fullName = value; }
 	public LiteType Type { get => type; set => type = value; }
 	public long Length { get => length; set => length = value; }
@@ -28,31 +28,31 @@ public class InfoLite {
 	public InfoLite(string n, LiteType t, long g, DateTime d) {
 		Type = t;
 		FullName = n;
-		if (Type == LiteType.Directory) IsaDirectory = new DirectoryInfo(n);
-		if (Type == LiteType.File) IsaFile = new FileInfo(n);
+		if (Type == LiteType.Directory) DirectoryInfo = new DirectoryInfo(n);
+		if (Type == LiteType.File) FileInfo = new FileInfo(n);
 		Length = g;
 		LastWriteTime = d;
 	}
 	public InfoLite(DirectoryInfo folder) {
-		IsaDirectory = folder;
+		DirectoryInfo = folder;
 		Type = LiteType.Directory;
 		FullName = folder.FullName; LastWriteTime = folder.LastWriteTime;
 	}
 	public InfoLite(FileInfo file) {
 		Type = LiteType.File;
-		IsaFile = file;
+		FileInfo = file;
 		FullName = file.FullName; Length = file.Length; LastWriteTime = file.LastWriteTime;
 	}
 	#endregion
 	#region Constructor sub-property
 	public string DirectoryName { get {
 			if (IsDirectory) {
-				if (IsaDirectory != null) return IsaDirectory.FullName;
+				if (DirectoryInfo != null) return DirectoryInfo.FullName;
 				else if (!FullName.EndsWith(@"\")) return FullName;
 				else return FullName.Substring(0, FullName.Length - 1);
 			} // Type is File
 			else {
-				if (IsaFile != null) return IsaFile.DirectoryName;
+				if (FileInfo != null) return FileInfo.DirectoryName;
 				if (!FullName.Contains(@"\")) return FullName;
 				return FullName.Substring(0, FullName.LastIndexOf(@"\"));
 			}
@@ -60,19 +60,19 @@ public class InfoLite {
 	}
 	public string Name { get {
 			if (IsDirectory) {
-				if (IsaDirectory != null) return IsaDirectory.Name;
+				if (DirectoryInfo != null) return DirectoryInfo.Name;
 				if (!DirectoryName.Contains(@"\")) return "";
 				return DirectoryName.Substring(DirectoryName.IndexOf(@"\") + 1);
 			} // Type is File
 			else {
-				if (IsaFile != null) return IsaFile.Name;
+				if (FileInfo != null) return FileInfo.Name;
 				return FullName.Substring(DirectoryName.Length + 1);
 			}
 		}
 	}
 	public string Extension { get {
 			if (IsDirectory) return "";
-			if (IsaFile != null) return IsaFile.Extension;
+			if (FileInfo != null) return FileInfo.Extension;
 			if (!Name.Contains(".")) return "";
 			return Name.Substring(Name.IndexOf("."));
 		}

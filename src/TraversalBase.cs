@@ -44,13 +44,13 @@ public abstract class TraversalBase {
 	public List<DirectoryInfo> Folders() {
 		List<DirectoryInfo> folders = new List<DirectoryInfo>();
 		foreach (InfoLite item in Items)
-			if (item.IsDirectory) folders.Add(item.IsaDirectory);
+			if (item.IsDirectory) folders.Add(item.DirectoryInfo);
 		return folders;
 	}
 	public List<FileInfo> Files() {
 		List<FileInfo> files = new List<FileInfo>();
 		foreach (InfoLite item in Items)
-			if (item.IsFile) files.Add(item.IsaFile);
+			if (item.IsFile) files.Add(item.FileInfo);
 		return files;
 	}
 	public void FolderCounting(string path, out int x_folder_count, out int x_file_count, out long x_file_size) { // file_size unit is byte
