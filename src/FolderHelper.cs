@@ -29,7 +29,7 @@ public static class FolderHelper
         string result = "";
         for (int i = 0; i < length; i++)
         {
-            result = result + RandString.Substring(rnd.Next(62), 1);
+            result = result + RandString.Substring(rnd.Next(RandString.Length), 1);
         }
         return result;
     }
@@ -368,8 +368,8 @@ public static class FolderHelper
         double length = 0;
         foreach (SummaryInfo info in list)
         {
-            count += (info.Count * 1.0);
-            length += (info.Length * 1.0);
+            count += info.Count;
+            length += info.Length;
         }
 
         //表格
@@ -417,7 +417,7 @@ public static class FolderHelper
         return html.ToString();
     }
 
-    #region 第1部分：一级目录和二级目录的统一操作（第1轮）
+    #region 一级目录和二级目录的统一操作
 
     //挖掘和优化（去除相同的一级目录和二级目录）
     public static DirectoryInfo Digging(DirectoryInfo root)
@@ -544,7 +544,7 @@ public static class FolderHelper
 
     #endregion
 
-    #region 第2部分：按格式分类
+    #region 按格式分类
 
     //日期、后缀：文件类型分类
     public static void Category(string fromFolder, string toFolder, string formatPath)
@@ -604,7 +604,7 @@ public static class FolderHelper
     }
     #endregion
 
-    #region 第3部分：两个文件夹比较（Compare）
+    #region 两个文件夹比较（Compare）
 
     public static string Compare(string firstFolder, string secondFolder, bool duplicate = true)
     {
@@ -654,9 +654,9 @@ public static class FolderHelper
                 }
                 else
                 {
-                    List<InfoLite> list = (List<InfoLite>)hash[lower.ToLower()];
+                    List<InfoLite> list = (List<InfoLite>)hash[lower];
                     list[1] = info;
-                    hash[lower.ToLower()] = list;
+                    hash[lower] = list;
                 }
             }
             listKey.Sort((a, b) => Comparer<string>.Default.Compare(a.ToLower(), b.ToLower()));
@@ -774,12 +774,12 @@ public static class FolderHelper
                         if (list[0].LastWriteTime.Ticks < list[1].LastWriteTime.Ticks)
                         {
                             html.Append("<font style='color:#0000EE;'>" + list[0].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + " → ");
-                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") ?? "");
+                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss"));
                         }
                         if (list[0].LastWriteTime.Ticks > list[1].LastWriteTime.Ticks)
                         {
                             html.Append("<font style='color:#0000EE;'>" + list[0].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + " ← ");
-                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") ?? "");
+                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss"));
                         }
 
                         html.AppendLine("</td>");

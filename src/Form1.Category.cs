@@ -20,9 +20,9 @@ namespace FolderMagic
             rdCategoryByYear.Cursor = Cursors.Hand;
             rdCategoryByYearMonth.Cursor = Cursors.Hand;
             rdCategoryByYearMonthDay.Cursor = Cursors.Hand;
-            rdCategoryByYear.Cursor = Cursors.Hand; rdCategoryByYear.Text = DateTime.Now.ToString("yyyy") + "";
-            rdCategoryByYearMonth.Cursor = Cursors.Hand; rdCategoryByYearMonth.Text = DateTime.Now.ToString("yyyy-MM") + "";
-            rdCategoryByYearMonthDay.Cursor = Cursors.Hand; rdCategoryByYearMonthDay.Text = DateTime.Now.ToString("yyyy-MM-dd") + "";
+            rdCategoryByYear.Cursor = Cursors.Hand; rdCategoryByYear.Text = DateTime.Now.ToString("yyyy");
+            rdCategoryByYearMonth.Cursor = Cursors.Hand; rdCategoryByYearMonth.Text = DateTime.Now.ToString("yyyy-MM");
+            rdCategoryByYearMonthDay.Cursor = Cursors.Hand; rdCategoryByYearMonthDay.Text = DateTime.Now.ToString("yyyy-MM-dd");
             chCategoryDelete.Cursor = Cursors.Hand;
 
             nbCategoryFrom.Text = "0";

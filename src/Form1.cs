@@ -123,7 +123,7 @@ namespace FolderMagic
                 List<string> extensions = new List<string>();
                 if (txtTransferExtension.Text.Length > 0)
                 {
-                    extensions = ConvertHelper<string>.ArrayToList(txtTransferExtension.Text.ToLower().Replace("*.", ".").Split(new char[] { Convert.ToChar(";") }, StringSplitOptions.RemoveEmptyEntries));
+                    extensions = ConvertHelper<string>.ArrayToList(txtTransferExtension.Text.ToLower().Replace("*.", ".").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
                 }
                 //编码
                 string encoding = cbTransferTo.SelectedItem.ToString();
@@ -185,7 +185,7 @@ namespace FolderMagic
             this.rdTraversalHtml.Cursor = Cursors.Hand;
             this.rdTraversalText.Cursor = Cursors.Hand;
             this.nbTraversal.Text = "0";
-            this.nbTraversal.Visible = false; ;
+            this.nbTraversal.Visible = false;
             this.wbTraversal.Dock = DockStyle.Fill;
             wbTraversal.IsWebBrowserContextMenuEnabled = false;
             wbTraversal.ScriptErrorsSuppressed = true;
@@ -408,7 +408,7 @@ namespace FolderMagic
                    "FeatureControl\\";
 
             uint IE_Value;
-            IE_Value = (uint)GetEmulationMode(ieVersion);
+            IE_Value = GetEmulationMode(ieVersion);
 
             Registry.SetValue(featureControlRegKey + "FEATURE_BROWSER_EMULATION",
                 appName, IE_Value, RegistryValueKind.DWord);
@@ -719,11 +719,10 @@ namespace FolderMagic
         {
             //DEBUG
             this.button1.Visible = false;
-            //这段放在这里
             this.Text = "8z, A MAGICAL FOLDER TOOLBOX, NORTHWIND TOOLS CO. (" + Application.ProductVersion + ") " + DateTime.Now.ToString("yyyy-MM");
             //窗口大小与位置
-            this.Width = (int)((double)Screen.PrimaryScreen.Bounds.Width * 0.618d);
-            this.Height = (int)((double)Screen.PrimaryScreen.Bounds.Height * 0.8d);
+            this.Width = (int)(Screen.PrimaryScreen.Bounds.Width * 0.618d);
+            this.Height = (int)(Screen.PrimaryScreen.Bounds.Height * 0.8d);
             this.Left = (Screen.PrimaryScreen.Bounds.Width - this.Width) / 2;
             this.Top = (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2;
             //放置
@@ -788,7 +787,7 @@ namespace FolderMagic
         /// </summary>
         private void FormResize()
         {
-            int w0 = (int)(this.tabControl1.Width * 1.0d);
+            int w0 = this.tabControl1.Width;
             int w1 = this.txtSummaryFolder.Left;
             int w2 = 3;
             this.SummaryResize(w0, w1, w2);
@@ -857,7 +856,7 @@ namespace FolderMagic
                 //从非MAGIC文件页面取变量
                 if (wb.Document.GetElementById("p" + i) != null)
                 {
-                    string prompt = wb.Document.GetElementById("p" + i).GetAttribute("value").ToString();
+                    string prompt = wb.Document.GetElementById("p" + i).GetAttribute("value");
                     //从文件夹对象给予文本框变量
                     if (prompt.Length > 0)
                     {
@@ -887,7 +886,7 @@ namespace FolderMagic
                 //刷头部空白区的目录跳转状态 
                 if (wb.Document.GetElementById("v" + i) != null)
                 {
-                    string content = wb.Document.GetElementById("v" + i).GetAttribute("value").ToString();
+                    string content = wb.Document.GetElementById("v" + i).GetAttribute("value");
                     //仅当已正确赋值目录状态时方认定有效，否则刷新的空值会导致界面刷新，最终以下拉返回顶部结束
                     //D:\\
                     wb.Document.GetElementById("v" + i).SetAttribute("value", "");

@@ -21,7 +21,7 @@ public class TraversalQuene : TraversalBase {
 						if (obtained) {
 							++FolderCount;
 							Items.Add(new InfoLite(subFolder));
-							if (obtained && delegateFolderProcess != null) delegateFolderProcess(subFolder, FolderFrom, FolderTo); // exec
+							if (delegateFolderProcess != null) delegateFolderProcess(subFolder, FolderFrom, FolderTo); // exec
 							if (delegateProgress != null) delegateProgress(string.Format("{0:D8}", Items.Count) + " " + subFolder.FullName);
 						}
 						if (seq >= PageStopping) return;
@@ -36,7 +36,7 @@ public class TraversalQuene : TraversalBase {
 						Length += fi.Length;
 						if (fi.LastWriteTime > LastWriteTime) LastWriteTime = fi.LastWriteTime;
 						Items.Add(new InfoLite(fi));
-						if (obtained && delegateFileProcess != null) delegateFileProcess(fi, FolderFrom, FolderTo);
+						if (delegateFileProcess != null) delegateFileProcess(fi, FolderFrom, FolderTo);
 						if (delegateProgress != null) delegateProgress(string.Format("{0:D8}", Items.Count) + " " + fi.FullName);
 					}
 					if (seq >= PageStopping) return;

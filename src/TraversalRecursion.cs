@@ -21,7 +21,7 @@ public class TraversalRecursion : TraversalBase {
 					Length += fi.Length;
 					if (fi.LastWriteTime > LastWriteTime) LastWriteTime = fi.LastWriteTime;
 					Items.Add(new InfoLite(fi));
-					if (obtained && delegateFileProcess != null) delegateFileProcess(fi, FolderFrom, FolderTo);
+					if (delegateFileProcess != null) delegateFileProcess(fi, FolderFrom, FolderTo);
 					if (delegateProgress != null) delegateProgress(string.Format("{0:D8}", Items.Count) + " " + fi.FullName);
 				}
 				if (seq >= PageStopping) return;
@@ -34,14 +34,14 @@ public class TraversalRecursion : TraversalBase {
 					if (obtained) {
 						++FolderCount;
 						Items.Add(new InfoLite(subFolder));
-						if (obtained && delegateFolderProcess != null) delegateFolderProcess(subFolder, FolderFrom, FolderTo);
+						if (delegateFolderProcess != null) delegateFolderProcess(subFolder, FolderFrom, FolderTo);
 					}
 					if (seq >= PageStopping) return;
 					++seq;
 					Execute(subFolder.FullName);
 				}
 			}
-		} catch (Exception ex) { throw new Exception("TraversalRecursion.Execute ERROR:" + ex?.ToString()); }
+		} catch (Exception ex) { throw new Exception("TraversalRecursion.Execute ERROR:" + ex.ToString()); }
 	}
 	#endregion
 }
