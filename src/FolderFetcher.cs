@@ -14,7 +14,7 @@ public class FolderFetcher
 
     public string Traversal(string folder, string type)
     {
-        TraversalQuene traversal = new TraversalQuene();
+        TraversalQueue traversal = new TraversalQueue();
         traversal.Recursion = true;
         traversal.delegateProgress = delegateProgress;
         traversal.Execute(folder);

@@ -171,7 +171,7 @@ public static class FolderHelper
     {
         try
         {
-            TraversalQuene traversal = new TraversalQuene();
+            TraversalQueue traversal = new TraversalQueue();
             traversal.Recursion = true;
             traversal.delegateProgress = delegateProgress;
             traversal.Execute(srcFolder);
@@ -613,7 +613,7 @@ public static class FolderHelper
             if (!Directory.Exists(firstFolder)) return "firstFolder ERROR:" + firstFolder;
             firstFolder = new DirectoryInfo(firstFolder).FullName;
 
-            TraversalQuene first = new TraversalQuene();
+            TraversalQueue first = new TraversalQueue();
             first.Recursion = true;
             first.delegateProgress = delegateProgress;
             first.Execute(firstFolder);
@@ -621,7 +621,7 @@ public static class FolderHelper
             if (!Directory.Exists(secondFolder)) return "secondFolder ERROR:" + secondFolder;
             secondFolder = new DirectoryInfo(secondFolder).FullName;
 
-            TraversalQuene second = new TraversalQuene();
+            TraversalQueue second = new TraversalQueue();
             second.Recursion = true;
             second.delegateProgress = delegateProgress;
             second.Execute(secondFolder);

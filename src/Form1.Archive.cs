@@ -293,7 +293,7 @@ namespace FolderMagic
                 {
                     if (!d.Name.StartsWith("@"))
                     {
-                        TraversalQuene t = new TraversalQuene();
+                        TraversalQueue t = new TraversalQueue();
                         t.Recursion = true;
                         t.Execute(d.FullName);
                         string archiveFolder = Path.Combine(root.FullName, txtArchivePre.Text + t.LastWriteTime.ToString("yyyy-MM-dd"));

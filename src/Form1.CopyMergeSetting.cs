@@ -198,7 +198,7 @@ namespace FolderMagic
                 copy_file_length = 0;
                 copy_history.Clear();
                 copy_history.Append(HtmlHelper.HTMLHead());
-                TraversalQuene functor = new TraversalQuene()
+                TraversalQueue functor = new TraversalQueue()
                 {
                     Recursion = true,
 

@@ -115,7 +115,7 @@ namespace FolderMagic
                 //开启等待条显示
                 this.ProgressStart();
                 //获得所有文件
-                TraversalQuene traversal = new TraversalQuene();
+                TraversalQueue traversal = new TraversalQueue();
                 traversal.Recursion = true;
                 traversal.delegateProgress = this.ProgressFunc;
                 traversal.Execute(txtTransferFolder.Text);
@@ -583,7 +583,7 @@ namespace FolderMagic
                         target = FolderHelper.Digging(dir).FullName;
                     }
                     //获取文件
-                    TraversalQuene traversal = new TraversalQuene();
+                    TraversalQueue traversal = new TraversalQueue();
                     traversal.Recursion = true;
                     traversal.Execute(target);
                     ProgressFunc(dir.FullName);

@@ -54,7 +54,7 @@ public abstract class TraversalBase {
 		return files;
 	}
 	public void FolderCounting(string path, out int x_folder_count, out int x_file_count, out long x_file_size) { // file_size unit is byte
-																												   // require Items contain all children folders and files recursively using TraversalQuene
+																												   // require Items contain all children folders and files recursively using TraversalQueue
 		int file_count = 0; long file_size = 0; int folder_count = 0; int path_length = path.Length;
 		Parallel.For(0, Items.Count, i => {
 			InfoLite inf = Items[i];

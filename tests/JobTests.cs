@@ -296,7 +296,7 @@ public class JobTests
             t.File("sub/a.txt", "hello", Day1);
             string name = Path.GetFileName(t.Path);
             // Paged (one item a page, the second page) the file inside sub is the only item, in either traversal.
-            TraversalQuene queue = new TraversalQuene { Recursion = true, PageSize = 1, PageNumber = 1 };
+            TraversalQueue queue = new TraversalQueue { Recursion = true, PageSize = 1, PageNumber = 1 };
             queue.Execute(t.Path);
             TraversalRecursion recursion = new TraversalRecursion { Recursion = true, PageSize = 1, PageNumber = 1 };
             recursion.Execute(t.Path);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-public class TraversalQuene : TraversalBase {
+public class TraversalQueue : TraversalBase {
 	#region Method
 	public void Execute(string root) {
 		try {
