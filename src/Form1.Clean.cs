@@ -118,7 +118,7 @@ namespace FolderMagic
             try
             {
                 ProgressStart();
-                RemovedExtensions = txtCleanExtensions.Text.Replace(" ", "").Trim();
+                RemovedExtensions = txtCleanExtensions.Text.Replace(" ", "").Trim().ToLower();
                 if (RemovedExtensions.Length > 0) RemovedExtensions = RemovedExtensions.Replace("*.", ".") + ",";
                 TimespanBegin = dtCleanBegin.Value;
                 TimespanEnd = dtCleanEnd.Value;

@@ -316,7 +316,7 @@ namespace FolderMagic
         {
             if (chUnzipDelete.Checked)
             {
-                MessageBox.Show("您确认解压后可以删除原来的压缩文件吗？");
+                if (MessageBox.Show("您确认解压后可以删除原来的压缩文件吗？", "", MessageBoxButtons.YesNo) != DialogResult.Yes) chUnzipDelete.Checked = false;
             }
         }
 
@@ -900,6 +900,7 @@ namespace FolderMagic
                         //是否文件夹
                         if (FolderChecker(content, out string folder))
                         {
+                            if (File.Exists(content)) content = folder;
                             //特殊处理，会导致content过长
                             if (tab.Controls.ContainsKey("txt" + this.tab_name + "FromFolder"))
                             {
