@@ -371,6 +371,9 @@ public static class FolderHelper
             count += info.Count;
             length += info.Length;
         }
+        //全为空文件或空目录时，按零显示比例
+        if (count == 0) count = 1;
+        if (length == 0) length = 1;
 
         //表格
         StringBuilder html = new StringBuilder();
@@ -625,7 +628,7 @@ public static class FolderHelper
             second.Recursion = true;
             second.delegateProgress = delegateProgress;
             second.Execute(secondFolder);
-            if (first.Items.Count > 65536 || second.Items.Count > 65536)
+            if (duplicate && (first.Items.Count > 65536 || second.Items.Count > 65536))
             {
                 return "文件太多，请取消【显示完全相同的文件】选项。";
             }
@@ -774,12 +777,12 @@ public static class FolderHelper
                         if (list[0].LastWriteTime.Ticks < list[1].LastWriteTime.Ticks)
                         {
                             html.Append("<font style='color:#0000EE;'>" + list[0].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + " → ");
-                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + "</font>");
                         }
                         if (list[0].LastWriteTime.Ticks > list[1].LastWriteTime.Ticks)
                         {
                             html.Append("<font style='color:#0000EE;'>" + list[0].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + " ← ");
-                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                            html.Append(list[1].LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss") + "</font>");
                         }
 
                         html.AppendLine("</td>");

@@ -53,7 +53,7 @@ public class InfoLite {
 			} // Type is File
 			else {
 				if (FileInfo != null) return FileInfo.DirectoryName;
-				if (!FullName.Contains(@"\")) return FullName;
+				if (!FullName.Contains(@"\")) return "";
 				return FullName.Substring(0, FullName.LastIndexOf(@"\"));
 			}
 		}
@@ -62,11 +62,11 @@ public class InfoLite {
 			if (IsDirectory) {
 				if (DirectoryInfo != null) return DirectoryInfo.Name;
 				if (!DirectoryName.Contains(@"\")) return "";
-				return DirectoryName.Substring(DirectoryName.IndexOf(@"\") + 1);
+				return DirectoryName.Substring(DirectoryName.LastIndexOf(@"\") + 1);
 			} // Type is File
 			else {
 				if (FileInfo != null) return FileInfo.Name;
-				return FullName.Substring(DirectoryName.Length + 1);
+				return FullName.Substring(FullName.LastIndexOf(@"\") + 1);
 			}
 		}
 	}
@@ -83,7 +83,7 @@ public class InfoLite {
 			if (IsDirectory) return "0" + str;
 			// Is a File
 			if (Extension.Length > 0) { // NB: filter it, consider single ext's
-				str = str.Substring(str.Length - Extension.Length);
+				str = str.Substring(str.Length - Extension.Length) + str;
 			}
 			return "1" + str;
 		}

@@ -42,7 +42,8 @@ public static class ThumbnailHelper
         {
             //不存在的文件（如压缩包内的文件）暂用通用图标，不缓存
             if (!folder && !File.Exists(path)) return Img(Png(SystemIcons.WinLogo.ToBitmap()));
-            icons[key] = Png(folder ? FolderBitmap() : Icon.ExtractAssociatedIcon(path).ToBitmap());
+            if (folder) icons[key] = Png(FolderBitmap());
+            else using (Icon icon = Icon.ExtractAssociatedIcon(path)) icons[key] = Png(icon.ToBitmap());
         }
         return Img(icons[key]);
     }
@@ -54,9 +55,11 @@ public static class ThumbnailHelper
 
     private static string Png(Bitmap bitmap)
     {
+        using (bitmap)
+        using (Bitmap small = new Bitmap(bitmap, 16, 16))
         using (MemoryStream stream = new MemoryStream())
         {
-            new Bitmap(bitmap, 16, 16).Save(stream, ImageFormat.Png);
+            small.Save(stream, ImageFormat.Png);
             return Convert.ToBase64String(stream.ToArray());
         }
     }

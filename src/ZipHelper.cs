@@ -115,6 +115,7 @@ public static class ZipHelper {
 			proc.StartInfo.CreateNoWindow = true;
 			proc.Start();
 			string str = proc.StandardOutput.ReadToEnd();
+			proc.Dispose();
 
 			// stamp time
 			FileInfo fi = new FileInfo(zipPath);
@@ -152,6 +153,7 @@ public static class ZipHelper {
 				proc.StandardOutput.ReadToEnd();
 				proc.WaitForExit();
 				if (proc.ExitCode != 0) throw new Exception("7z " + proc.ExitCode.ToString() + " " + fi.FullName);
+				proc.Dispose();
 				if (optimize) FolderHelper.Optimize(new DirectoryInfo(extractPath));
 				if (delete) fi.Delete();
 				if (delegateProgress != null) delegateProgress(fi.FullName);
@@ -182,6 +184,7 @@ public static class ZipHelper {
 			proc.Start();
 			proc.StandardInput.Close();
 			string txt = proc.StandardOutput.ReadToEnd();
+			proc.Dispose();
 
 			// parser
 			string[] rows = txt.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
