@@ -97,7 +97,7 @@ public class FolderFetcher
             DirectoryInfo folder = new DirectoryInfo(File.Exists(path) ? Path.GetDirectoryName(path) : path);
             foreach (DirectoryInfo d in folder.GetDirectories()) items.Add(new InfoLite(d));
             foreach (FileInfo f in folder.GetFiles()) items.Add(new InfoLite(f));
-            items.Sort((a, b) => string.CompareOrdinal(a.Sortname + a.Name.ToLower(), b.Sortname + b.Name.ToLower()));
+            items.Sort((a, b) => string.CompareOrdinal(a.Sortname, b.Sortname));
         }
 
         StringBuilder html = new StringBuilder();
